@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ArrowsSpawner : MonoBehaviour
+{
+    public GameObject ArrowsPrefab;
+    public float spawnInterval;
+}

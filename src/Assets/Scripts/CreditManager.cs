@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CreditManager : MonoBehaviour
+{
+    public Transform Content;
+    public GameObject NamePrefab;
+}
