@@ -13,6 +13,14 @@ public class BubbleObject : MonoBehaviour
     public PlayerController pc;
     public float FlashSpeed = 1f;
     public List < SpriteRenderer > spriteRenderers;
+    void Update()
+    {
+        if (inPlayer && (curTime += Time.deltaTime) >= bubbleTime)
+        {
+            ToDestroy();
+            Destroy(gameObject);
+        }
+    }
     public void ToDestroy()
     {
         PlayerController.instance.DetachFromBubble();

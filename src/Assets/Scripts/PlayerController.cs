@@ -13,6 +13,30 @@ public partial class PlayerController : MonoBehaviour
 {
     public static PlayerController instance;
     public float moveSpeed = 5, SprintSpeed = 15f;          // 玩家移动速度 
+    PlayerFSM _PlayerFSM;
+    bool isOnBubble;
+    GameObject currentBubble;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    void OnCollisionEnter2D(Collision2D collision)
+    {
+        if (collision.gameObject.GetComponent<BubbleObject>() is BubbleObject bubble)
+        {
+            isOnBubble = true;
+            currentBubble = collision.gameObject;
+            bubble.SetInPlayerToTrue();
+        }
+        else if (collision.gameObject.CompareTag("Arrow"))
+        {
+            _PlayerFSM = PlayerFSM.IsDie;
+            SoundManager.Instance.PlayGetHurtSFX();
+        }
+    }
+
     public bool GetPlayerBoolDie()
     {
         if (_PlayerFSM == PlayerFSM.IsDie)

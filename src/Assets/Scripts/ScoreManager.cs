@@ -8,6 +8,17 @@ public class ScoreManager : MonoBehaviour
     public int score = 0;
     public int bestScore;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
+    public void AddScore()
+    {
+        score++;
+        UIManager.Instance.UpdateScoreText();
+    }
+
     public void StartScoring()
     {
         Debug.Log("StartScoring");

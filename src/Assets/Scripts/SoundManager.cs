@@ -8,6 +8,11 @@ public class SoundManager : MonoBehaviour
     public AudioClip _jumpClip, _dashClip, _getHurtClip;
     public Slider bgmSlider, sfxSlider;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
     public void PlayJumpSFX()
     {
         AudioSource.PlayClipAtPoint(_jumpClip, transform.position, 0.5f);

@@ -12,6 +12,11 @@ public class UIManager : MonoBehaviour
     public Sprite soundOnSprite;
     public Sprite soundOffSprite;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
     public void ToggleSound()
     {
         if (AudioListener.volume == 0)
