@@ -1,4 +1,4 @@
-// Unity's player for the game: lays out each scene, then runs typed lines.
+// Unity's player: lays out each scene, then runs typed lines.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -50,10 +50,13 @@ public static class Host
         Make("ScoreManager").AddComponent<ScoreManager>();
         Make("GameSystem").AddComponent<GameSystem>();
         Make("Player").AddComponent<PlayerController>();
-        GameObject bubble = Make("Bubble");
-        bubble.transform.position = new Vector3(3, 2, 0);
-        bubble.AddComponent<Collider2D>();
-        bubble.AddComponent<BubbleController>().bubbleTime = 1;
+        foreach (int x in new[] { 3, 6 })
+        {
+            GameObject bubble = Make("Bubble" + x);
+            bubble.transform.position = new Vector3(x, 2, 0);
+            bubble.AddComponent<Collider2D>();
+            bubble.AddComponent<BubbleController>().bubbleTime = 1;
+        }
         Make("Arrow").tag = "Arrow";
     }
 

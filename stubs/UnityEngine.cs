@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, not Unity: what the scripts call, and a frame step.
+// Stand-in for the Unity engine, not Unity.
 using System;
 using System.Collections.Generic;
 using System.Linq;

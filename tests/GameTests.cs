@@ -16,15 +16,14 @@ public class GameTests
     }
 
     [Theory]
-    [InlineData("wait 1.1", "score 6 ")]
     [InlineData("wait 2.5", "time 2 ")]
     [InlineData("wait 1.1;UIManager OpenMenu;wait 1;UIManager CloseMenu;wait 0.95", "score 6 time 1 .*True .*timeScale 0 (.*\n){3}.*score 11 time 2 .*timeScale 1 ")]
-    [InlineData("hit Bubble;wait 0.9;wait 0.2", "player 0 .*\n.*player 3 ")]
+    [InlineData("hit Bubble3;wait 0.5;hit Bubble6;wait 0.6;wait 0.5", "player 0 .*\n.*player 6 .*\n$")]
     [InlineData("wait 1.1;hit Arrow;wait 0.5;wait 0.5", "getHurt 5.5\n.*dead True\n.*score 6 time 1 best  .*gameover True.*\n.*best 6 ")]
     [InlineData("wait 1.1;hit Arrow;wait 1;UIManager Restart;wait 0.8;hit Arrow;wait 1", "score 4 time 0 best  .*\n$")]
     [InlineData("UIManager OpenMenu;UIManager Restart;UIManager OpenMenu;UIManager BackToTitle;UIManager Quit;UIManager PressStartBtn", "GameScene1 .*menu False .*timeScale 1 .*\n.*\n(.*TitleScene .*timeScale 1 .*\n){2}$")]
     [InlineData("SoundManager SetBGMVolume 40;SoundManager SetAllSound true;SoundManager SetAllSound false;SoundManager SetAllSound true", "bgm 40 sfx 100 .*\n.*bgm 0 sfx 0 .*\n.*bgm 0 sfx 0 ")]
-    [InlineData("SoundManager PlayJumpSFX;SoundManager PlayDashSFX;SoundManager PlayGetHurtSFX", "play jump 0.5\n.*\nplay dash 0.5\n.*\nplay getHurt 5.5\n")]
+    [InlineData("SoundManager PlayJumpSFX;SoundManager PlayDashSFX", "play jump 0.5\n.*\nplay dash 0.5\n")]
     public void Job(string lines, string state) => Assert.Matches(state, Play(lines));
 
     [Fact]

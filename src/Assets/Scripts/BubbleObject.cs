@@ -23,6 +23,6 @@ public class BubbleObject : MonoBehaviour
     }
     public void ToDestroy()
     {
-        PlayerController.instance.DetachFromBubble();
+        PlayerController.instance.DetachFromBubble(gameObject);
     }
 }

@@ -45,9 +45,9 @@ public partial class PlayerController : MonoBehaviour
             return false;
     }
 
-    public void DetachFromBubble()
+    public void DetachFromBubble(GameObject bubble)
     {
-        if (isOnBubble)
+        if (isOnBubble && currentBubble == bubble)
         {
             // 确保玩家在泡泡破裂前停留在稳定的位置
             Vector3 bubbleBounds = currentBubble.GetComponent<Collider2D>().bounds.center;
