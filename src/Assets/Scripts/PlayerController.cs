@@ -50,8 +50,8 @@ public partial class PlayerController : MonoBehaviour
         if (isOnBubble && currentBubble == bubble)
         {
             // 确保玩家在泡泡破裂前停留在稳定的位置
-            Vector3 bubbleBounds = currentBubble.GetComponent<Collider2D>().bounds.center;
-            transform.position = new Vector3(bubbleBounds.x, transform.position.y, transform.position.z);
+            Vector3 bubbleCenter = currentBubble.GetComponent<Collider2D>().bounds.center;
+            transform.position = new Vector3(bubbleCenter.x, transform.position.y, transform.position.z);
 
             isOnBubble = false;
             currentBubble = null;
